@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using System.Data.OleDb;
 using System.Collections;
+using System;
+using System.Threading;
 
 namespace Monitor1710C
 {
@@ -62,7 +64,11 @@ namespace Monitor1710C
 				{
 					// Stops draining at an exit marker, but the finally block still writes the
 					// rows collected so far.
-					if (ev.ToString() == "EventExit") return;
+					if (ev.ToString() == "EventExit")
+					{
+						dowork = false;
+						return;
+					}
 
 					if(ev is EventValue1710c)
 					{
@@ -86,8 +92,27 @@ namespace Monitor1710C
 			}
 		}
 
+		/// <summary>
+		/// Stores every ReadInreval ms, or at once when woken, until the exit event.
+		/// </summary>
 		public override void Read()
 		{
+			try
+			{
+				while (dowork)
+				{
+					eat_event.WaitOne(ReadInreval, false);
+					try
+					{
+						StoreDB();
+					}
+					catch (Exception e)
+					{
+						Logger.append(e.Message);
+					}
+				}
+			}
+			catch (ThreadAbortException) { }
 		}
 
 	}

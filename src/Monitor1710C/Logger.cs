@@ -52,8 +52,7 @@ namespace Monitor1710C
             try 
             {
              StreamWriter w = File.AppendText(filePath);
-             // "hh" is the 12-hour clock with no AM/PM marker, so 09:00 and 21:00 both show as 09.
-             message = T.ToString("hh:mm:ss") + "|" + message;
+             message = T.ToString("HH:mm:ss") + "|" + message;
              w.WriteLine(message);
              w.Flush();
              w.Close();

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.OleDb;
 using System.Diagnostics;
+using System.IO;
 using System.Windows.Forms;
 using System.Threading;
 using xmlrpc = CookComputing.XmlRpc;
@@ -586,6 +587,11 @@ namespace Monitor1710C
 
         private void OnSaveLog(object sender, EventArgs e)
         {
+            if (saveFileDialog1.ShowDialog() != DialogResult.OK) return;
+
+            using (StreamWriter w = new StreamWriter(saveFileDialog1.FileName))
+                foreach (ListViewItem item in textLog.Items)
+                    w.WriteLine(item.Text);
         }
 
         private void mnuClearLog_Click(object sender, EventArgs e)

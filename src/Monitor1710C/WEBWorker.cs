@@ -44,6 +44,10 @@ namespace Monitor1710C
 							RpcCall.SendMeasure(new SAttrs(eattrs));
 						}
 					}
+					catch (Exception e)
+					{
+						Logger.append(e.Message);
+					}
 					finally
 					{
 						// Aborting the thread is the only way out of this loop; the abort is
