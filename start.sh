@@ -17,6 +17,12 @@ export USBPORT_DIR="${USBPORT_DIR:-$data/ports}"
 mkdir -p "$USBPORT_DIR"
 ls "$USBPORT_DIR"/*.txt >/dev/null 2>&1 || cp "$here/stubs/USBPort/COM1.txt" "$USBPORT_DIR/"
 
+# Without a sound card Mono's SoundPlayer never ends a sound; ALSA's null device takes its place.
+if [ ! -d /dev/snd ]; then
+    printf 'pcm.!default { type null }\n' > "$data/alsa-null.conf"
+    export ALSA_CONFIG_PATH="$data/alsa-null.conf"
+fi
+
 cd "$exe_dir"
 export MONO_IOMAP=all
 exec mono Monitor1710C.exe "$@"

@@ -126,7 +126,11 @@ namespace Monitor1710C
             using (Font font = new Font("Courier New", 9))
             {
                 int lines = (int)(e.MarginBounds.Height / font.GetHeight(e.Graphics));
-                e.Graphics.DrawString(m_Print.getPage(lines), font, Brushes.Black, e.MarginBounds);
+                // Mono's libgdiplus places and sizes printed text in points instead of hundredths
+                // of an inch (and clips a layout rectangle wrongly), so scale back and draw at a point.
+                if (Type.GetType("Mono.Runtime") != null)
+                    e.Graphics.ScaleTransform(0.72f, 0.72f);
+                e.Graphics.DrawString(m_Print.getPage(lines), font, Brushes.Black, e.MarginBounds.Left, e.MarginBounds.Top);
             }
             e.HasMorePages = m_Print.Count > 0;
         }

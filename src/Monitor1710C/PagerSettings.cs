@@ -53,6 +53,10 @@ namespace Monitor1710C
         {
             MessageBox.Show(ResourceReader.GetString("SettingsFailed"), ResourceReader.GetString("Error")
                 , MessageBoxButtons.OK, MessageBoxIcon.Error);
+            // Mono leaves the message box as a form owned by this one; left so, it lays this form
+            // out again when finalized at exit, after the fonts are gone, and the process dies.
+            foreach (Form f in OwnedForms)
+                f.Owner = null;
         }
     }
 }
