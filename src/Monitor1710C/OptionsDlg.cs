@@ -14,7 +14,9 @@ namespace Monitor1710C.Options
         {
             InitializeComponent();
 
-            cbPort.Items.AddRange(Settings.Default.ComPorts.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries));
+            // Program sets ComPorts to null when Settings.xml names no port.
+            string ports = Settings.Default.ComPorts ?? "";
+            cbPort.Items.AddRange(ports.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries));
             cbPort.Text = Settings.Default.ComPort;
         }
 
@@ -26,7 +28,7 @@ namespace Monitor1710C.Options
                 Settings.Default.ComPort = port;
                 // A typed name joins the list.
                 if (!cbPort.Items.Contains(port))
-                    Settings.Default.ComPorts = Settings.Default.ComPorts == "" ? port : Settings.Default.ComPorts + ";" + port;
+                    Settings.Default.ComPorts = string.IsNullOrEmpty(Settings.Default.ComPorts) ? port : Settings.Default.ComPorts + ";" + port;
             }
             DialogResult = DialogResult.OK;
         }

@@ -156,5 +156,30 @@ namespace Monitor1710C.Tests
             Assert.Equal("900", TestEnv.Field("PG-01", "interval"));
             Assert.StartsWith(DateTime.Now.ToString("yyyy-MM-dd"), TestEnv.Field("PG-01", "calibrated"));
         }
+            [Fact]
+        public void HistoryListsOnePagersStoredEventsForAPeriod()
+        {
+            Pager pg1 = TestEnv.NewPager("PG-01", true);
+            Pager pg2 = TestEnv.NewPager("PG-02", false);
+            DBWorker db = new DBWorker();
+            db.Alarm(new EventAlarm(pg1, new USBPort.HistoryElement { Time = DateTime.Now.AddDays(-3), Value = 250 }, true, false));
+            db.AddEvent(new EventValue(pg1, new USBPort.HistoryElement { Time = DateTime.Now.AddHours(-1), Value = 12 }, true), false);
+            db.AddEvent(new EventValue(pg2, new USBPort.HistoryElement { Time = DateTime.Now.AddHours(-1), Value = 8 }, true), false);
+            db.StoreDB();
+
+            HistoryDialog dlg = new HistoryDialog(new PagerList { pg1, pg2 }, new PlaceList());
+            Priv<ComboBox>(dlg, "cbPager").SelectedIndex = 1;
+            Priv<RadioButton>(dlg, "rbLastDay").Checked = true;
+            Assert.True((bool)Call(dlg, "LoadEvents"));
+            System.Data.DataTable table = Priv<System.Data.DataTable>(dlg, "m_Table");
+            Assert.Equal(12.0, Convert.ToDouble(((System.Data.DataRow)Assert.Single(table.Rows))["ValueG"]));
+
+            Priv<RadioButton>(dlg, "rbFromTo").Checked = true;
+            Priv<DateTimePicker>(dlg, "dtpFrom").Value = DateTime.Now.AddDays(-4);
+            Priv<DateTimePicker>(dlg, "dtpTo").Value = DateTime.Now.AddDays(-2);
+            Assert.True((bool)Call(dlg, "LoadEvents"));
+            table = Priv<System.Data.DataTable>(dlg, "m_Table");
+            Assert.Equal(ResourceReader.GetString("Alarm"), ((System.Data.DataRow)Assert.Single(table.Rows))["EventName"]);
+        }
     }
 }
