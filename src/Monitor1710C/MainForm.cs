@@ -572,9 +572,11 @@ namespace Monitor1710C
         {
             // Process.Start can return null when the shell hands the file to a viewer that is
             // already running. The null check then starts it anew next time. The relative name
-            // resolves against the current directory.
+            // resolves against the current directory. Mono opens no document through the shell, so
+            // there the desktop's opener is asked.
             if (help_pr == null || help_pr.HasExited)
-                help_pr = Process.Start("Help_1710C.pdf");
+                help_pr = Type.GetType("Mono.Runtime") == null ? Process.Start("Help_1710C.pdf")
+                    : Process.Start("xdg-open", "Help_1710C.pdf");
             else
                 help_pr.Start();
             
