@@ -8,10 +8,21 @@ namespace Monitor1710C
 	internal class GUIWorker : ReaderBase
 	{
 		UpdateGUI m_update;
+		// The thread that makes the worker is the form's. Mono's InvokeRequired is false until the
+		// form's handle creation ends, after Load, so the calls are posted to that thread here.
+		SynchronizationContext m_context = SynchronizationContext.Current;
 
 		public GUIWorker(UpdateGUI update)
 		{
 			m_update = update;
+		}
+
+		private void Update(Event1710c ev)
+		{
+			if (m_context == null)
+				m_update(ev);
+			else
+				m_context.Post(delegate { m_update(ev); }, null);
 		}
 
 		public override void Read()
@@ -29,9 +40,9 @@ namespace Monitor1710C
 							ev = GetEvent();
 						if (ev == null) break;
 						if (ev is EventExit) return;
-						m_update(ev);
+						Update(ev);
 					}
-					m_update(null);
+					Update(null);
 				}
 			}
 			catch (ThreadAbortException) { }
