@@ -31,7 +31,7 @@ namespace Monitor1710C
         {
             List<string> names = new List<string>();
             foreach (PagerStatus f in new PagerStatus[] { PagerStatus.Connected, PagerStatus.Normal, PagerStatus.Alarm_Gamma, PagerStatus.Alarm_Neutron })
-                if ((st & f) != 0)
+                if (CSet.In(f, st))
                     names.Add(f.ToString());
             return names.Count == 0 ? "No link" : string.Join(", ", names.ToArray());
         }

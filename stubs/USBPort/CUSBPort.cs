@@ -79,7 +79,12 @@ namespace USBPort
 
         public bool GetDecimals(string name)
         {
-            return string.Equals(Field(ReadPager(name), "decimals", "false"), "true", StringComparison.OrdinalIgnoreCase);
+            return Decimals(ReadPager(name));
+        }
+
+        private static bool Decimals(Dictionary<string, string> f)
+        {
+            return string.Equals(Field(f, "decimals", "false"), "true", StringComparison.OrdinalIgnoreCase);
         }
 
         /// <summary>
@@ -89,7 +94,7 @@ namespace USBPort
         public void GetHistory(string name, Queue<byte> q)
         {
             Dictionary<string, string> f = ReadPager(name);
-            bool decimals = string.Equals(Field(f, "decimals", "false"), "true", StringComparison.OrdinalIgnoreCase);
+            bool decimals = Decimals(f);
             foreach (string rec in Field(f, "history", "").Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 string[] parts = rec.Split('/');
