@@ -20,13 +20,14 @@ namespace Monitor1710C
         }
 
         /// <summary>
-        /// Hands an error event to every reader, wakes them and appends the error to the log file.
+        /// Hands an error event to every reader and appends the error to the log file; only the GUI is
+        /// woken, so the database and web readers keep their own intervals.
         /// </summary>
         public void AddErrorEvent(string message, Pager pager)
         {
             EventError ev = new EventError(pager, message);
             foreach (ReaderBase r in m_ReaderList)
-                r.AddEvent(ev, true);
+                r.AddEvent(ev, r is GUIWorker);
             Logger.append(ev.evToString());
         }
 

@@ -613,7 +613,12 @@ namespace Monitor1710C
         {
             if (logToolStripMenuItem.Checked)
                 tabControl1.TabPages.Add(tpLog);
-            else tabControl1.TabPages.Remove(tpLog);
+            else
+            {
+                // Mono throws when the removed page holds the focus, so the focus leaves it first.
+                tabControl1.Focus();
+                tabControl1.TabPages.Remove(tpLog);
+            }
         }
     }
 }

@@ -97,10 +97,14 @@ namespace Monitor1710C.Tests
                 Assert.True(Priv<SplitContainer>(f, "splitContainer1").Panel2Collapsed);
                 Assert.False(logItem.Enabled);
                 details.PerformClick();
-                logItem.PerformClick();
-                Assert.DoesNotContain(Priv<TabPage>(f, "tpLog"), Priv<TabControl>(f, "tabControl1").TabPages.Cast<TabPage>());
-
+                // The log tab is hidden while its list has the focus.
+                TabControl tabs = Priv<TabControl>(f, "tabControl1");
                 ListView log = Priv<ListView>(f, "textLog");
+                tabs.SelectedTab = Priv<TabPage>(f, "tpLog");
+                Assert.True(log.Focus());
+                logItem.PerformClick();
+                Assert.DoesNotContain(Priv<TabPage>(f, "tpLog"), tabs.TabPages.Cast<TabPage>());
+
                 WaitFor(() => log.Items.Count > 0);
                 Priv<ToolStripMenuItem>(f, "clearAllToolStripMenuItem").PerformClick();
                 Assert.Empty(log.Items);

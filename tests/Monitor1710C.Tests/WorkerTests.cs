@@ -71,9 +71,16 @@ namespace Monitor1710C.Tests
         [Fact]
         public void MissingPagerGivesErrorsAndLosesLinkOnTheFifth()
         {
-            RunFor(Updater(missing).Work, 500);
+            StatusUpdater u = Updater(missing);
+            DBWorker db = new DBWorker();
+            u.m_ReaderList.Add(db);
+            RunFor(u.Work, 500);
 
             EventError ev = Assert.IsType<EventError>(Assert.Single(collector.Drain()));
+            // The error is queued for the database, which is not woken to store before its interval.
+            Assert.IsType<EventError>(db.GetEvent());
+            AutoResetEvent woken = (AutoResetEvent)typeof(ReaderBase).GetField("eat_event", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(db);
+            Assert.False(woken.WaitOne(0));
             Assert.Contains("PG-09", ev.evToString());
             Assert.Contains("PG-09", File.ReadAllText(Logger.LogFile));
             for (int i = 0; i < 3; i++)
