@@ -31,6 +31,8 @@ namespace Monitor1710C
 		/// </summary>
 		public void Alarm(EventAlarm ea)
 		{
+			// The updater's thread calls Alarm while this worker's thread stores; both use conn.
+			lock (conn)
 			try
 			{
 				conn.Open();
@@ -55,6 +57,7 @@ namespace Monitor1710C
 		public void StoreDB()
 		{
 			ev_table.Clear();
+			lock (conn)
 			try
 			{
 				conn.Open();
@@ -81,14 +84,25 @@ namespace Monitor1710C
 					}
 				}
 			}
+			catch
+			{
+				// A failed store drops what is still queued; events queued after the drain stay.
+				ClearEvent();
+				throw;
+			}
 			finally
 			{
 				// Writes from finally, so rows gathered before an exception still reach the
-				// database; the queue is then emptied either way.
-				foreach (string s in ev_table.Keys)
-					((Event1710c)ev_table[s]).evToDatabase(conn);
-				conn.Close();
-				ClearEvent();
+				// database; the connection is closed even when a write fails.
+				try
+				{
+					foreach (string s in ev_table.Keys)
+						((Event1710c)ev_table[s]).evToDatabase(conn);
+				}
+				finally
+				{
+					conn.Close();
+				}
 			}
 		}
 

@@ -18,9 +18,6 @@ namespace Monitor1710C
             // decode values.
             bdec = cusbPort1.GetDecimals(pagerName);
             cusbPort1.GetHistory(pagerName, q);
-            // The device is cleared as soon as the raw bytes are read, before decoding, so an
-            // exception in RestoreHistory leaves no copy on the pager.
-            cusbPort1.DeleteHistory(pagerName);
             Queue<USBPort.HistoryElement> qhist = new Queue<USBPort.HistoryElement>();
             cusbPort1.RestoreHistory(q, qhist, bdec); 
             Event1710c ev;
@@ -43,6 +40,9 @@ namespace Monitor1710C
                 }
                         
             }
+            // The device is cleared only once its history is decoded and handed on, so a failure
+            // before that leaves the history on the pager.
+            cusbPort1.DeleteHistory(pagerName);
 
             foreach (ReaderBase r in m_ReaderList)
             {

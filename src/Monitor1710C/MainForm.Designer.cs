@@ -871,7 +871,7 @@ namespace Monitor1710C
             // 
             // saveFileDialog1
             // 
-            this.saveFileDialog1.DefaultExt = "*.log";
+            this.saveFileDialog1.DefaultExt = "log";
             resources.ApplyResources(this.saveFileDialog1, "saveFileDialog1");
             // 
             // MainForm

@@ -328,9 +328,13 @@ namespace Monitor1710C
                 try
                 {
                     OleDbDataReader reader = cmd.ExecuteReader();
-                    reader.Read();
-                    Name = reader["Name"].ToString();
-                    Tel = reader["PhoneNum"].ToString();
+                    // A user row that is gone leaves the name and phone empty.
+                    Name = Tel = "";
+                    if (reader.Read())
+                    {
+                        Name = reader["Name"].ToString();
+                        Tel = reader["PhoneNum"].ToString();
+                    }
                     reader.Close();
                 }
                 finally

@@ -45,17 +45,21 @@ namespace Monitor1710C
 		}
 
 		/// <summary>
-		/// Not locked, unlike AddEvent and ClearEvent; only Sync_Obj guards the queue.
+		/// Locked like AddEvent and ClearEvent, as producers add from other threads.
 		/// </summary>
 		public Event1710c GetEvent()
 		{
-			return (EventList.Count != 0) ? EventList.Dequeue() : null;
+			lock (Sync_Obj)
+				return (EventList.Count != 0) ? EventList.Dequeue() : null;
 		}
 
 		public Event1710c GetNextEvent()
 		{
-			if (EventList.Count == 0) return null;
-			return EventList.Dequeue();
+			lock (Sync_Obj)
+			{
+				if (EventList.Count == 0) return null;
+				return EventList.Dequeue();
+			}
 		}                     
 
 		protected bool dowork = true;
@@ -66,6 +70,7 @@ namespace Monitor1710C
 
 		public void Dispose()
 		{
+			eat_event.Close();
 		}
 
 		#endregion

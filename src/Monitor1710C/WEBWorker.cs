@@ -18,6 +18,7 @@ namespace Monitor1710C
 
 		public override void Read()
 		{
+			// Aborting the thread is the only way out of this loop; the abort is swallowed below.
 			try
 			{
 				while (true)
@@ -47,11 +48,6 @@ namespace Monitor1710C
 					catch (Exception e)
 					{
 						Logger.append(e.Message);
-					}
-					finally
-					{
-						// Aborting the thread is the only way out of this loop; the abort is
-						// swallowed below.
 						ClearEvent();
 					}
 				}

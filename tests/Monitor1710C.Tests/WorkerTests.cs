@@ -109,6 +109,19 @@ namespace Monitor1710C.Tests
         }
 
         [Fact]
+        public void ReaderLosesNoEventTakenWhileAnotherThreadAddsThem()
+        {
+            EventValue ev = new EventValue(pg1, Reading(12), true);
+            Thread producer = new Thread(() => { for (int i = 0; i < 1000000; i++) collector.AddEvent(ev, false); });
+            producer.Start();
+            int taken = 0;
+            while (producer.IsAlive)
+                taken += collector.Drain().Count;
+            taken += collector.Drain().Count;
+            Assert.Equal(1000000, taken);
+        }
+
+        [Fact]
         public void HistoryIsReadDecodedAndClearedOnEachPager()
         {
             HistoryLoader h = new HistoryLoader(new PagerList { pg1, missing });
@@ -147,6 +160,22 @@ namespace Monitor1710C.Tests
             db.Alarm(alarm);
             db.Alarm(alarm);
             Assert.Equal(1L, TestEnv.Sql("SELECT COUNT(*) FROM Events WHERE ValueG = 400"));
+        }
+
+        [Fact]
+        public void DBWorkerStoresWhileTheUpdaterWritesAnAlarm()
+        {
+            DBWorker db = new DBWorker();
+            EventAlarm alarm = new EventAlarm(pg2, Reading(400), true, true);
+            Exception failed = null;
+            Thread updater = new Thread(() => { try { for (int i = 0; i < 300; i++) db.Alarm(alarm); } catch (Exception e) { failed = e; } });
+            updater.Start();
+            while (updater.IsAlive)
+            {
+                db.AddEvent(new EventValue(pg1, Reading(12), true), false);
+                db.StoreDB();
+            }
+            Assert.Null(failed);
         }
 
         [Fact]
