@@ -12,11 +12,10 @@ namespace Monitor1710C
         private void ReadHistory(Pager p)
         {
             string pagerName = p.Name;
-            System.Collections.Generic.Queue<byte> q = new Queue<byte>();
-            bool bdec = true;
+            Queue<byte> q = new Queue<byte>();
             // The decimals setting is read before the history, because RestoreHistory needs it to
             // decode values.
-            bdec = cusbPort1.GetDecimals(pagerName);
+            bool bdec = cusbPort1.GetDecimals(pagerName);
             cusbPort1.GetHistory(pagerName, q);
             Queue<USBPort.HistoryElement> qhist = new Queue<USBPort.HistoryElement>();
             cusbPort1.RestoreHistory(q, qhist, bdec); 
@@ -24,7 +23,6 @@ namespace Monitor1710C
             
             foreach (USBPort.HistoryElement el in qhist)
             {
-                ev = null;
                 // Only 'a' marks an alarm; any other type becomes a measurement value.
                 if (el.Tip == 'a')
                 {

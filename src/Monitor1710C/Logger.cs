@@ -60,7 +60,7 @@ namespace Monitor1710C
             catch (Exception e)
             {
              // A failed write is only echoed to the console, and the message is lost.
-             Console.WriteLine(e.Message.ToString());
+             Console.WriteLine(e.Message);
             }
         }   
       }

@@ -38,8 +38,6 @@ namespace Monitor1710C
         /// </summary>
         public PlaceList m_Places = new PlaceList();
 
-        private Dictionary<string, string> _pultByPager = new Dictionary<string, string>();
-
         /// <summary>
         /// Конструктор главного окна, по умолчанию
         /// </summary>
@@ -231,7 +229,6 @@ namespace Monitor1710C
                         textLog.Items.RemoveAt(0);
 
                     ListViewItem item = textLog.Items.Add(ev.evToString());
-                    ev.evToString();
 
                     textLog.EnsureVisible(item.Index);
                     // A width of -1 sizes the column to its longest item.
@@ -492,7 +489,7 @@ namespace Monitor1710C
                 
                 foreach (ListViewItem item in lvPagers.Items)
                 {
-                    if ((Pager)item.Tag == pager)
+                    if (item.Tag == pager)
                         item.Selected = true;
                 }
                 

@@ -13,16 +13,12 @@ namespace Monitor1710C
         static ResourceManager RM;
         public static string GetString(string name)
         {
-            string result = "";
-          
-                if (RM == null)
-                {
-                    RM = new ResourceManager("Monitor1710C.Messages", Assembly.GetExecutingAssembly());
-                }
-                // Returns null when the name is not in the resource.
-                result = RM.GetString(name);
-          
-            return result;
+            if (RM == null)
+            {
+                RM = new ResourceManager("Monitor1710C.Messages", Assembly.GetExecutingAssembly());
+            }
+            // Returns null when the name is not in the resource.
+            return RM.GetString(name);
         }
     }
 }
