@@ -83,23 +83,23 @@ namespace Monitor1710C
         /// With several pagers in the list, tm, intervalHist and Sigma hold the values of the last
         /// pager read.
         /// </summary>
-        private void GetParams(string m_sPagerName)
+        private void GetParams(string pagerName)
         {
-            cusbPort1.GetDevTime(m_sPagerName, out tm);
-            cusbPort1.GetIntervalHist(m_sPagerName, out intervalHist);
-            cusbPort1.GetSigma(m_sPagerName, out Sigma);
+            cusbPort1.GetDevTime(pagerName, out tm);
+            cusbPort1.GetIntervalHist(pagerName, out intervalHist);
+            cusbPort1.GetSigma(pagerName, out Sigma);
         }
 
         /// <summary>
         /// Writes the same tm, intervalHist and Sigma to every pager, then calibrates it.
         /// </summary>
-        private void SetParams(string m_sPagerName)
+        private void SetParams(string pagerName)
         {
-            cusbPort1.SetDevTime(m_sPagerName, tm);
+            cusbPort1.SetDevTime(pagerName, tm);
             // Values above int.MaxValue wrap to negative when cast.
-            cusbPort1.SetIntervalHist(m_sPagerName, (int)intervalHist);
-            cusbPort1.SetSigma(m_sPagerName, (float)Sigma);
-            cusbPort1.CalibratePager(m_sPagerName);
+            cusbPort1.SetIntervalHist(pagerName, (int)intervalHist);
+            cusbPort1.SetSigma(pagerName, (float)Sigma);
+            cusbPort1.CalibratePager(pagerName);
         }
     }
     #endregion
