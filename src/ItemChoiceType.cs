@@ -1,12 +1,3 @@
-using System;
-using System.Security.Cryptography.X509Certificates;
-using System.Xml;
-using System.Xml.Serialization;
-
-using System.Net.Security;
-using System.Security.Cryptography;
-
-using CookComputing.XmlRpc;
 #region Classes
 /// <remarks/>
 [System.Serializable]
