@@ -36,8 +36,7 @@ namespace Monitor1710C
 					Event1710c ev;
 					while (true)
 					{
-						lock (Sync_Obj)
-							ev = GetEvent();
+						ev = GetEvent();
 						if (ev == null) break;
 						if (ev is EventExit) return;
 						Update(ev);
