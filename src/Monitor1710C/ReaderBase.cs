@@ -55,11 +55,7 @@ namespace Monitor1710C
 
 		public Event1710c GetNextEvent()
 		{
-			lock (Sync_Obj)
-			{
-				if (EventList.Count == 0) return null;
-				return EventList.Dequeue();
-			}
+			return GetEvent();
 		}                     
 
 		protected bool dowork = true;
